@@ -9,7 +9,7 @@ using Object = UnityEngine.Object;
 
 public static class Game
 {
-    const string Help = "lines: tap N | fire | rest | hit | r | drag DX | pinch A B | next | retry | menu | (empty line: one more frame)";
+    const string Help = "lines: tap N | fire | rest | hit | out | r | drag DX | pinch A B | next | retry | menu | (empty line: one more frame)";
 
     public static void Main()
     {
@@ -49,6 +49,10 @@ public static class Game
                 case "hit1":
                     GameObject target = GameObject.FindGameObjectsWithTag("Target").FirstOrDefault();
                     if (target != null) Object.Destroy(target);
+                    break;
+                case "out1":
+                    Rigidbody2D flown = shots.LastOrDefault(s => s.GetComponent<SpringJoint2D>() == null);
+                    if (flown != null) game.gameObject.SendMessage("OnTriggerExit2D", flown.GetComponent<Collider2D>());
                     break;
                 case "r1": Input.keysDown.Add(KeyCode.R); break;
                 case "drag2": Input.touches = new[] { Finger(0, float.Parse(words[1])) }; break;
@@ -177,6 +181,7 @@ public static class Game
         Ads ads = new GameObject("Ads").AddComponent<Ads>();
         GameObject resetter = new GameObject("Resetter");
         resetter.AddComponent<AudioSource>();
+        resetter.AddComponent<Collider2D>();
         Resetter game = resetter.AddComponent<Resetter>();
         game.projectile = shots[0];
         game.scn_Projectile = shots[1];

@@ -130,6 +130,7 @@ public class Resetter : MonoBehaviour {
     {
         if (other.GetComponent<Rigidbody2D>() == targetProjectile)
         {
+            Reset();
         }
     }
 

@@ -129,4 +129,12 @@ public class GameTests
         Assert.Contains("size 20 ", Game.Step("pinch 200 10"));
         Assert.Contains("size 1 ", Game.Step("pinch 10 1000"));
     }
+
+    [Fact]
+    public void AShotLeavingTheLevelIsSpent()
+    {
+        Assert.StartsWith("[level 1] lives x2 | canvas Game | slings 2 |", Play("tap 1", "fire", "out"));
+        GameObject.Find("Resetter").SendMessage("OnTriggerExit2D", Find<Collider2D>("Shot 3"));
+        Assert.StartsWith("[level 1] lives x2 | canvas Game | slings 2 |", Game.Step(""));
+    }
 }
