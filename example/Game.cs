@@ -110,7 +110,7 @@ public static class Game
             + " | slings " + string.Join(" ", Enumerable.Range(1, 3).Where(n => GameObject.Find("Sling " + n) != null))
             + " | targets " + GameObject.FindGameObjectsWithTag("Target").Length
             + " | camera x " + camera.transform.position.x + " size " + camera.orthographicSize
-            + " | up1_currLevel " + PlayerPrefs.GetInt("up1_currLevel") + " unlockedLevel " + PlayerPrefs.GetInt("unlockedLevel")
+            + " | up1_currLevel " + PlayerPrefs.GetInt("up1_currLevel") + " unlockedLevel " + PlayerPrefs.GetInt("unlockedLevel", 1)
             + " roundCounter " + PlayerPrefs.GetInt("roundCounter");
     }
 

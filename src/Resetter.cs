@@ -64,7 +64,7 @@ public class Resetter : MonoBehaviour {
         PlayerPrefs.GetInt("unlockedLevel");
 
         currentLevel = PlayerPrefs.GetInt("up1_currLevel");
-        unlockedLevel = PlayerPrefs.GetInt("unlockedLevel");
+        unlockedLevel = PlayerPrefs.GetInt("unlockedLevel", 1);
 
         Debug.Log("unlocked num should show");
         Debug.Log("Current level at start: " + currentLevel);
@@ -199,7 +199,7 @@ public class Resetter : MonoBehaviour {
 
             // Unlocks one more level only when the player reaches the frontier, so replaying an
             // earlier level unlocks nothing.
-            if (currentLevel >= unlockedLevel)
+            if (currentLevel > unlockedLevel)
             {
                 unlockedLevel++;
                 PlayerPrefs.SetInt("unlockedLevel", unlockedLevel);
@@ -211,15 +211,6 @@ public class Resetter : MonoBehaviour {
             {
                 round = 25;
             }
-
-            //for ad services
-            introCount = PlayerPrefs.GetInt("roundCounter");
-            introCount = introCount + 1;
-            PlayerPrefs.SetInt("roundCounter", introCount);
-            if (PlayerPrefs.GetInt("roundCounter") >= 3)
-            {
-                PlayerPrefs.SetInt("roundCounter", 0);
-            }
         }
         else
         {
@@ -227,8 +218,7 @@ public class Resetter : MonoBehaviour {
             gameCanvas.gameObject.SetActive(false);
             gameOverCanvas.gameObject.SetActive(true);
         }
-        // Runs on wins and losses alike. On a win the counter has already been raised and wrapped
-        // above, so it is raised twice in one round.
+        // Runs on wins and losses alike, so each round counts once.
         introCount = PlayerPrefs.GetInt("roundCounter");
         introCount = introCount + 1;
         PlayerPrefs.SetInt("roundCounter", introCount);

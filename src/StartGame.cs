@@ -64,10 +64,10 @@ public class StartGame : MonoBehaviour
 private void Start()
 {
    PlayerPrefs.GetInt("unlockedLevel");
-   // GetInt returns 0 when the key is missing, so a first run or cleared preferences reaches
-   // ShowLockedButtons with 0. The key text must match the one used wherever progress is saved; a
-   // mismatch also reads as 0.
-   unlockedLevel= PlayerPrefs.GetInt("unlockedLevel");
+   // GetInt returns the default 1 when the key is missing, so a first run or cleared preferences
+   // reaches ShowLockedButtons with 1 and only level 1 open. The key text must match the one used
+   // wherever progress is saved; a mismatch also reads as 1.
+   unlockedLevel= PlayerPrefs.GetInt("unlockedLevel", 1);
 
     // Must come after the read above, so the branches test the stored progress rather than the
     // field's default of 0.
@@ -82,9 +82,9 @@ void ShowLockedButtons()
 {
        // Exactly one of these branches runs, because unlockedLevel does not change while the
        // method runs. Each branch locks every level above unlockedLevel and leaves levels 1
-       // through unlockedLevel as the scene set them. A value of 0, which is the PlayerPrefs
-       // default when the key was never written, matches no branch. So do negative values and
-       // values of 25 or more. In those cases every button keeps its scene state. For example,
+       // through unlockedLevel as the scene set them. A first run reads 1, since Start passes 1 as
+       // the default when the key was never written. Values of 0 or less, and of 25 or more,
+       // match no branch. In those cases every button keeps its scene state. For example,
        // unlockedLevel 3 locks levels 4 to 25, which is 22 buttons, and leaves 1 to 3 clickable.
        if (unlockedLevel == 1 )
         {

@@ -215,7 +215,9 @@ namespace UnityEngine
     {
         static Dictionary<string, int> ints = new Dictionary<string, int>();
 
-        public static int GetInt(string key) { return ints.TryGetValue(key, out int value) ? value : 0; }
+        public static int GetInt(string key) { return GetInt(key, 0); }
+
+        public static int GetInt(string key, int defaultValue) { return ints.TryGetValue(key, out int value) ? value : defaultValue; }
 
         public static void SetInt(string key, int value) { ints[key] = value; }
 

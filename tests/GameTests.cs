@@ -72,22 +72,29 @@ public class GameTests
         Assert.Equal(2, PlayerPrefs.GetInt("up1_currLevel"));
     }
 
-    [Fact]
-    public void TheThirdRoundShowsAnAd()
+    // How many ads a session from the menu shows.
+    static int AdsShown(params string[] lines)
     {
-        PlayerPrefs.SetInt("roundCounter", 2);
         TextWriter console = Console.Out;
         StringWriter output = new StringWriter();
         Console.SetOut(output);
         try
         {
-            Play("tap 1", "r", "r", "r");
+            Play(lines);
         }
         finally
         {
             Console.SetOut(console);
         }
-        Assert.Contains("[ad] interstitial ad shown", output.ToString());
+        return output.ToString().Split("[ad] interstitial ad shown").Length - 1;
+    }
+
+    [Fact]
+    public void EveryThirdRoundShowsAnAdWinsAndLossesCountingOnce()
+    {
+        Assert.Equal(0, AdsShown("tap 1", "hit", "hit"));
+        Assert.Equal(0, AdsShown("tap 1", "r", "r", "r"));
+        Assert.Equal(1, AdsShown("tap 1", "hit", "hit"));
         Assert.Equal(0, PlayerPrefs.GetInt("roundCounter"));
     }
 
@@ -128,6 +135,15 @@ public class GameTests
         Assert.Contains("size 7 ", Game.Step("pinch 200 180"));
         Assert.Contains("size 20 ", Game.Step("pinch 200 10"));
         Assert.Contains("size 1 ", Game.Step("pinch 10 1000"));
+    }
+
+    [Fact]
+    public void AWinAtTheFrontierUnlocksOneLevelAndAReplayBelowItNone()
+    {
+        Assert.Equal("[LevelSelect] locked: " + string.Join(" ", Enumerable.Range(2, 24)), Play());
+        string twoOpen = "[LevelSelect] locked: " + string.Join(" ", Enumerable.Range(3, 23));
+        Assert.Equal(twoOpen, Play("tap 1", "hit", "hit", "menu"));
+        Assert.Equal(twoOpen, Play("tap 1", "hit", "hit", "menu"));
     }
 
     [Fact]
