@@ -120,8 +120,7 @@ namespace UnityEngine
     {
         public static void RunFrame()
         {
-            List<MonoBehaviour> running = Running();
-            foreach (MonoBehaviour b in running.Where(b => !b.started))
+            foreach (MonoBehaviour b in Running().Where(b => !b.started))
             {
                 b.started = true;
                 b.Call("Start", null);
@@ -147,7 +146,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public float orthographicSize = 5f;
+        public float orthographicSize;
 
         // The camera of the first active object tagged "MainCamera".
         public static Camera main
