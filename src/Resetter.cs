@@ -113,8 +113,9 @@ public class Resetter : MonoBehaviour {
                     Reset();
                 }
             }
-            // An empty target list ends the round as a win, even while a shot is still in flight.
-            if (GameObject.FindGameObjectsWithTag("Target").Length <= 0)
+            // An empty target list ends the round as a win, even while a shot is still in flight,
+            // unless the last shot above has already ended it.
+            if (!isGameOver && GameObject.FindGameObjectsWithTag("Target").Length <= 0)
             {
                 GameOver();
             }
