@@ -140,7 +140,8 @@ public static class Game
         }
     }
 
-    // The camera goes first: Resetter.Start switches ProjectileFollow off, which must have started.
+    // Made after Resetter, as Unity sets no order of Start across objects: Resetter.Start switches
+    // ProjectileFollow off before that one's Start.
     public static ProjectileFollow MakeCamera()
     {
         GameObject go = new GameObject("Main Camera") { tag = "MainCamera" };
@@ -160,7 +161,6 @@ public static class Game
     // One layout for every level.
     static void BuildLevel()
     {
-        ProjectileFollow follow = MakeCamera();
         Rigidbody2D[] slings = Enumerable.Range(1, 3).Select(n => new GameObject("Sling " + n).AddComponent<Rigidbody2D>()).ToArray();
         Rigidbody2D[] shots = new Rigidbody2D[3];
         for (int i = 0; i < 3; i++)
@@ -170,9 +170,6 @@ public static class Game
             shot.AddComponent<SpringJoint2D>();
             shot.AddComponent<Collider2D>();
         }
-        follow.projectile = shots[0].transform;
-        follow.scn_Projectile = shots[1].transform;
-        follow.thrd_Projectile = shots[2].transform;
         new GameObject("Target 1") { tag = "Target" };
         new GameObject("Target 2") { tag = "Target" };
 
@@ -183,6 +180,10 @@ public static class Game
         resetter.AddComponent<AudioSource>();
         resetter.AddComponent<Collider2D>();
         Resetter game = resetter.AddComponent<Resetter>();
+        ProjectileFollow follow = MakeCamera();
+        follow.projectile = shots[0].transform;
+        follow.scn_Projectile = shots[1].transform;
+        follow.thrd_Projectile = shots[2].transform;
         game.projectile = shots[0];
         game.scn_Projectile = shots[1];
         game.thrd_Projectile = shots[2];

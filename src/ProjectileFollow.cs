@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves the camera along x after the active shot. Start picks the first shot; later shots switch
-/// it off in favour of touch control.
+/// Moves the camera along x after the active shot. Awake picks the first shot, so it runs even when
+/// Resetter switches this script off first; later shots switch it off in favour of touch control.
 /// </summary>
 public class ProjectileFollow : MonoBehaviour
 {
@@ -16,7 +16,7 @@ public class ProjectileFollow : MonoBehaviour
 
     private Camera _camera;
 
-    private void Start()
+    private void Awake()
     {
         _camera = Camera.main;
 

@@ -79,7 +79,6 @@ namespace UnityEngine
         {
             T component = new T { gameObject = this, name = name };
             components.Add(component);
-            (component as MonoBehaviour)?.Call("Awake", null);
             return component;
         }
 
@@ -106,6 +105,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
+        internal bool awake;
         internal bool started;
 
         internal void Call(string methodName, object value)
@@ -118,10 +118,18 @@ namespace UnityEngine
     // The host's side of the engine: one call runs one frame of the loaded scene.
     public static class Engine
     {
+        // As after a scene load, Awake comes first, on enabled and disabled behaviours alike, once
+        // the host has wired them. A behaviour that an earlier Start switches off gets no Start.
         public static void RunFrame()
         {
+            foreach (MonoBehaviour b in Running(true).Where(b => !b.awake))
+            {
+                b.awake = true;
+                b.Call("Awake", null);
+            }
             foreach (MonoBehaviour b in Running().Where(b => !b.started))
             {
+                if (!b.enabled) continue;
                 b.started = true;
                 b.Call("Start", null);
             }
@@ -130,12 +138,12 @@ namespace UnityEngine
             Input.keysDown.Clear();
         }
 
-        // Enabled behaviours on active objects, in the order the objects were made.
-        static List<MonoBehaviour> Running()
+        // Enabled behaviours (or all, with all set) on active objects, in the order the objects were made.
+        static List<MonoBehaviour> Running(bool all = false)
         {
             return GameObject.scene.Where(go => go.activeSelf)
                 .SelectMany(go => go.components.OfType<MonoBehaviour>())
-                .Where(b => b.enabled).ToList();
+                .Where(b => all || b.enabled).ToList();
         }
     }
 

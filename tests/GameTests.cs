@@ -50,6 +50,7 @@ public class GameTests
     [Fact]
     public void EachSpentShotTakesALifeAndTheThirdEndsTheRound()
     {
+        // The level makes Resetter before the camera, so ProjectileFollow is off before it starts.
         Assert.StartsWith("[level 1] lives x3 | canvas Game | slings 1 |", Play("tap 1", "fire"));
         Assert.StartsWith("[level 1] lives x2 | canvas Game | slings 2 |", Game.Step("rest"));
         Assert.False(Find<ProjectileFollow>("Main Camera").enabled);
