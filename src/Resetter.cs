@@ -146,9 +146,6 @@ public class Resetter : MonoBehaviour {
 
         Debug.Log("cHANGEpROJECTILE HAS BEEN CALLED!!!!");
 
-        Rigidbody2D newProjectile;
-        newProjectile = targetProjectile;
-
         // The counter picks the next sling: 1 moves to the second shot, 2 to the third, 3 or more
         // ends the round. Each call also takes one life from the display.
         if (chngProjectileCnt == 1)
